@@ -224,11 +224,11 @@ namespace ReportRuby
             }
             else if (message.Equals("Пожар"))
             {
-                status = StatusLift.Security_Break;
+                status = StatusLift.Security_Fire;
             }
            else if (message.Equals("Неисправность охраны"))
             {
-                status = StatusLift.Security_Fire;
+                status = StatusLift.Security_Break;
             }
             else if (message.Equals("Сработала охранная сигнализация машинного помещения"))
             {
