@@ -17,16 +17,17 @@ namespace ReportRuby
         {
             report = new Report();
             report.Execute();
-            dateTimePickerStart.Value = Convert.ToDateTime(GB.INI.IniReadValue("Global", "StartPeriod", DateTime.Now.ToShortDateString()));
-            dateTimePickerEnd.Value = Convert.ToDateTime(GB.INI.IniReadValue("Global", "EndPeriod", DateTime.Now.ToShortDateString()));
+            report.LoadIni_List();
+            dateTimePickerStart.Value = report.StartPeriod;
+            dateTimePickerEnd.Value = report.EndPeriod;
             for (int i = 0; i < 128; i++)
             {
                 for (int j = 0; j < 256; j++)
                 {
-                    if (report.UMS[i].PKL[j].Active)
+                    cPKL pkl = report.UMS[i].PKL[j];
+                    if (pkl.Active)
                     {
-                        bool stat = Convert.ToBoolean(GB.INI.IniReadValue("UMS" + i.ToString(), "PKL" + j.ToString() + "-Active", "False"));
-                        checkedListBoxLifts.Items.Add("УМС " + i.ToString() + ", ПКЛ " + j.ToString() + ": " + report.UMS[i].PKL[j].Address, stat);
+                        checkedListBoxLifts.Items.Add("УМС " + i.ToString() + ", ПКЛ " + j.ToString() + ": " + pkl.Address, pkl.Enable);
                     }
                 }
             }
