@@ -284,6 +284,7 @@ namespace ReportRuby
                 check.Active = stat;
                 Events.Add(check);
             }
+            form.Dispose();
         }
 
 
@@ -332,6 +333,7 @@ namespace ReportRuby
                 check.Active = stat;
                 Events.Add(check);
             }
+            form.Dispose();
         }
     }
 

@@ -53,7 +53,10 @@ namespace ReportRuby
 
         private void buttonEvents_Click(object sender, EventArgs e)
         {
-            new fEvents().ShowDialog(this);
+            using (fEvents form = new fEvents())
+            {
+                form.ShowDialog(this);
+            }
         }
 
         private void buttonList_Click(object sender, EventArgs e)
