@@ -71,10 +71,9 @@ namespace ReportRuby
 
                  //Получение параметров УМС и ПКЛ
                  UMS_ID = entry.EventID;
-                 // The category is narrowed to short before use as a lift index. It must be within
-                 // 0..255, and EventID within 0..127, or indexing throws here, where nothing
-                 // catches it.
-                 PKL_ID = (int)((short)entry.CategoryNumber);
+                 // The category is the lift index. It must be within 0..255, and EventID within
+                 // 0..127, or indexing throws here, where nothing catches it.
+                 PKL_ID = entry.CategoryNumber;
                  address = System.Text.Encoding.Default.GetString(entry.Data);
 
                 //Маркерирование УМС и ПКЛ по которым были получены события
@@ -97,11 +96,10 @@ namespace ReportRuby
             //потом сравнивается с тем что указано в "Выбранные/все события"(отмечены ли галочки)
                 try
                 {
-                        DateTime dt = Convert.ToDateTime(entry.TimeWritten);
+                        DateTime dt = entry.TimeWritten;
                         int UMS_ID = entry.EventID;
-                        int PKL_ID = (int)((short)entry.CategoryNumber);
-                        string message = System.Text.Encoding.Default.GetString(entry.Data);
-                        string message1 = entry.Message;
+                        int PKL_ID = entry.CategoryNumber;
+                        string message = entry.Message;
                         if ((dt >= StartPeriod) &&
                             (dt < EndPeriod) &&
                             UMS[UMS_ID].Active &&
@@ -110,7 +108,7 @@ namespace ReportRuby
                         {
                             foreach (cEventsCheck check in Events)
                             {
-                                if (check.Name == message1 && check.Active)
+                                if (check.Name == message && check.Active)
                                 {
                                     filtering = true;
                                     break;
@@ -154,8 +152,7 @@ namespace ReportRuby
                     //Считывание параметров события
                     time = log.TimeWritten;
                     UMS_ID = log.EventID;
-                    PKL_ID = ((short)log.CategoryNumber);
-                    string message1 = System.Text.Encoding.Default.GetString(log.Data);
+                    PKL_ID = log.CategoryNumber;
                     message = log.Message;
 
                     //Шаг 2. Формирование статистики

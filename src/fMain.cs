@@ -71,7 +71,7 @@ namespace ReportRuby
                     listViewEvents.Items.Add(new ListViewItem(new string[] {
                         entry.TimeWritten.ToString(),
                         entry.EventID.ToString(),
-                        ((short)entry.CategoryNumber).ToString(),
+                        entry.CategoryNumber.ToString(),
                         System.Text.Encoding.Default.GetString(entry.Data),
                         entry.Message }));
                 }
