@@ -155,7 +155,7 @@ namespace ReportRuby
                     PKL_ID = log.CategoryNumber;
                     message = log.Message;
 
-                    //Шаг 2. Формирование статистики
+                    //Формирование статистики
                     switch (GetSatus(message))
                     {
                         case StatusLift.Normal:
