@@ -156,7 +156,7 @@ namespace ReportRuby
                     message = log.Message;
 
                     //Формирование статистики
-                    switch (GetSatus(message))
+                    switch (GetStatus(message))
                     {
                         case StatusLift.Normal:
                             UMS[UMS_ID].PKL[PKL_ID].AddNormalEvent(time);
@@ -187,7 +187,7 @@ namespace ReportRuby
         /// <summary>
         /// Matches the message text exactly; any text not listed counts as a break.
         /// </summary>
-        public StatusLift GetSatus(string message)
+        public StatusLift GetStatus(string message)
         {
 
             StatusLift status = StatusLift.Empty;

@@ -18,8 +18,8 @@ namespace ReportRuby
                 // The item text is the key under "Events", so renaming an item loses its saved
                 // tick. A missing key reads as "False", leaving it unticked; a stored value that
                 // is not true/false text throws.
-                bool vlue = Convert.ToBoolean(GB.INI.IniReadValue("Events", s, "False"));
-                checkedListBoxStatusPKLGSM.SetItemChecked(i, vlue);
+                bool value = Convert.ToBoolean(GB.INI.IniReadValue("Events", s, "False"));
+                checkedListBoxStatusPKLGSM.SetItemChecked(i, value);
             }
         }
 

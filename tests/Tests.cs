@@ -142,15 +142,15 @@ namespace ReportRuby
         }
 
         [Fact]
-        public void GetSatusSortsNormalSecurityAndBreakTexts()
+        public void GetStatusSortsNormalSecurityAndBreakTexts()
         {
             Report report = Read();
-            Assert.Equal(StatusLift.Normal, report.GetSatus("Норма"));
-            Assert.Equal(StatusLift.Security_Alarm, report.GetSatus("Сработала охранная сигнализация"));
-            Assert.Equal(StatusLift.Security_Fire, report.GetSatus("Пожар"));
-            Assert.Equal(StatusLift.Security_Break, report.GetSatus("Неисправность охраны"));
-            Assert.Equal(StatusLift.Security_MP, report.GetSatus("Сработала охранная сигнализация машинного помещения"));
-            Assert.Equal(StatusLift.Break, report.GetSatus("Потеря связи"));
+            Assert.Equal(StatusLift.Normal, report.GetStatus("Норма"));
+            Assert.Equal(StatusLift.Security_Alarm, report.GetStatus("Сработала охранная сигнализация"));
+            Assert.Equal(StatusLift.Security_Fire, report.GetStatus("Пожар"));
+            Assert.Equal(StatusLift.Security_Break, report.GetStatus("Неисправность охраны"));
+            Assert.Equal(StatusLift.Security_MP, report.GetStatus("Сработала охранная сигнализация машинного помещения"));
+            Assert.Equal(StatusLift.Break, report.GetStatus("Потеря связи"));
         }
 
         [Fact]
